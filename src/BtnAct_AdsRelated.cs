@@ -61,7 +61,7 @@ public class BtnAct_AdsRelated : MonoBehaviour
         if (Application.platform == RuntimePlatform.Android)
             PluginManager.Instance.ShowLeaderboard();
         else
-            print("Calling Achievements in PC");
+            print("Calling Leaderboard in PC");
     }
 
     public void Call_PromoCode()

@@ -1,0 +1,7 @@
+public class FacebookHandler_CaltaVo
+{
+    public enum SignIn
+    {
+        SHARE
+    }
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Leveltarget : MonoBehaviour
+{
+    public static int count;
+}

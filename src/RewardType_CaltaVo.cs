@@ -1,0 +1,7 @@
+public enum RewardType_CaltaVo
+{
+    Coins,
+    Unlock,
+    WatchToResume,
+    DoubleReward
+}

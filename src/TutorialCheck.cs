@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class TutorialCheck : MonoBehaviour
+{
+    public static bool inTutorialMoode;
+}
