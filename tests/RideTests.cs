@@ -54,6 +54,7 @@ public class RideTests : GameTest
         Host.Advance(5);
         Assert.Equal(0.352613f, image.transform.position.y, 4);
         Assert.Equal(0.3f, alpha.color.a, 4);
+        Assert.False(MainView.mee.NewlevelCompletesetup.activeSelf);
     }
 
     [Fact]
